@@ -9,14 +9,13 @@ namespace BradaFen.Windows.Forms.Tests
 	public class CoolLayoutTests
 	{
 		private CoolLayout layout = new CoolLayout();
-		private Form form = new Form();
+		private Form form = new Form { ClientSize = new Size(200, 200) };
 
 		/// <summary>
 		/// Puts a control on the form, a container whose client area is 200x200.
 		/// </summary>
 		private T Add<T>(T control, int x, int y, int width, int height) where T : Control
 		{
-			form.ClientSize = new Size(200, 200);
 			control.Bounds = new Rectangle(x, y, width, height);
 			form.Controls.Add(control);
 			return control;
