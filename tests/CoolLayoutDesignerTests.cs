@@ -42,12 +42,15 @@ namespace BradaFen.Windows.Forms.Tests
 		[Fact]
 		public void DestroyedControlIsRemovedAsOrigin()
 		{
-			Assert.IsType<BradaFen.Windows.Forms.Design.CoolLayoutDesigner>(host.GetDesigner(layout));
+			IDesigner designer = host.GetDesigner(layout);
+			Assert.IsType<BradaFen.Windows.Forms.Design.CoolLayoutDesigner>(designer);
 			SetProperty(button2, "LeftOrigin", button1);
 			SetProperty(button2, "LeftOriginMode", HorizontalOriginMode.Right);
 			host.DestroyComponent(button1);
 			Assert.NotSame(button1, layout.GetLeftOrigin(button2));
 			Assert.Equal(HorizontalOriginMode.None, layout.GetLeftOriginMode(button2));
+			host.DestroyComponent(layout);
+			Assert.Null(designer.Component);
 		}
 
 		[Fact]

@@ -30,6 +30,7 @@ namespace BradaFen.Windows.Forms.Design {
                 ComponentChangeService.ComponentRemoved -= componentRemoved;
                 ComponentChangeService.ComponentChanged -= componentChanged;
             }
+            base.Dispose(disposing);
         }
         public new CoolLayout Component {
             get { return (CoolLayout)base.Component; }
