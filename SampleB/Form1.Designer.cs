@@ -7,11 +7,7 @@ namespace SampleB {
             get { return this._Button2; }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             set {
-                if ((this._Button2 != null)) {
-                }
                 this._Button2 = value;
-                if ((this._Button2 != null)) {
-                }
             }
         }
         
@@ -19,11 +15,7 @@ namespace SampleB {
             get { return this._TextBox1; }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             set {
-                if ((this._TextBox1 != null)) {
-                }
                 this._TextBox1 = value;
-                if ((this._TextBox1 != null)) {
-                }
             }
         }
         
@@ -31,11 +23,7 @@ namespace SampleB {
             get { return this._TabPage3; }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             set {
-                if ((this._TabPage3 != null)) {
-                }
                 this._TabPage3 = value;
-                if ((this._TabPage3 != null)) {
-                }
             }
         }
         
@@ -43,11 +31,7 @@ namespace SampleB {
             get { return this._ComboBox3; }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             set {
-                if ((this._ComboBox3 != null)) {
-                }
                 this._ComboBox3 = value;
-                if ((this._ComboBox3 != null)) {
-                }
             }
         }
         
@@ -55,11 +39,7 @@ namespace SampleB {
             get { return this._TabPage2; }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             set {
-                if ((this._TabPage2 != null)) {
-                }
                 this._TabPage2 = value;
-                if ((this._TabPage2 != null)) {
-                }
             }
         }
 
@@ -73,11 +53,7 @@ namespace SampleB {
             get { return this._TabPage1; }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             set {
-                if ((this._TabPage1 != null)) {
-                }
                 this._TabPage1 = value;
-                if ((this._TabPage1 != null)) {
-                }
             }
         }
         
@@ -85,11 +61,7 @@ namespace SampleB {
             get { return this._CoolLayout1; }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             set {
-                if ((this._CoolLayout1 != null)) {
-                }
                 this._CoolLayout1 = value;
-                if ((this._CoolLayout1 != null)) {
-                }
             }
         }
         
@@ -97,11 +69,7 @@ namespace SampleB {
             get { return this._ListView1; }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             set {
-                if ((this._ListView1 != null)) {
-                }
                 this._ListView1 = value;
-                if ((this._ListView1 != null)) {
-                }
             }
         }
         
@@ -109,11 +77,7 @@ namespace SampleB {
             get { return this._ListView2; }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             set {
-                if ((this._ListView2 != null)) {
-                }
                 this._ListView2 = value;
-                if ((this._ListView2 != null)) {
-                }
             }
         }
         
@@ -121,11 +85,7 @@ namespace SampleB {
             get { return this._TabControl1; }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             set {
-                if ((this._TabControl1 != null)) {
-                }
                 this._TabControl1 = value;
-                if ((this._TabControl1 != null)) {
-                }
             }
         }
         
@@ -133,11 +93,7 @@ namespace SampleB {
             get { return this._Button1; }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             set {
-                if ((this._Button1 != null)) {
-                }
                 this._Button1 = value;
-                if ((this._Button1 != null)) {
-                }
             }
         }
         
@@ -145,11 +101,7 @@ namespace SampleB {
             get { return this._Button3; }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             set {
-                if ((this._Button3 != null)) {
-                }
                 this._Button3 = value;
-                if ((this._Button3 != null)) {
-                }
             }
         }
         
@@ -157,11 +109,7 @@ namespace SampleB {
             get { return this._ComboBox2; }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             set {
-                if ((this._ComboBox2 != null)) {
-                }
                 this._ComboBox2 = value;
-                if ((this._ComboBox2 != null)) {
-                }
             }
         }
         
@@ -169,11 +117,7 @@ namespace SampleB {
             get { return this._ComboBox1; }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             set {
-                if ((this._ComboBox1 != null)) {
-                }
                 this._ComboBox1 = value;
-                if ((this._ComboBox1 != null)) {
-                }
             }
         }
 
